@@ -36,7 +36,6 @@ namespace ZENLEREX.Win.Frm
         {
             Type type = typeof(FrmList).Assembly.GetTypes().First(t => t.Name == ServerQueryOperationObjectCode);
             DataSet result = ((IServerQueryOperation)Activator.CreateInstance(type)).Query(QueryCondition);
-            gridQuery1.DataSource = null;
             gridQuery1.Columns.Clear();
             foreach (string[] s in CommonProcess.InputControlsStyles(InputControlsStylesCode))
                 gridQuery1.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = s[1], HeaderText = s[2] });
