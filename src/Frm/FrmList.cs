@@ -28,6 +28,8 @@ namespace ZENLEREX.Win.Frm
             BrowseRowQueryCondition.DataSource = TitleBar;
             toolBarBase.ImageList = imageListBase;
             KeyPreview = true;
+            // F1：打开程序目录中的帮助页
+            HelpRequested += (s, e) => Help.ShowHelp(this, AppDomain.CurrentDomain.BaseDirectory + "Help.htm");
             Controls.AddRange(new Control[] { gridQuery1, BrowseRowQueryCondition, toolBarBase });
         }
 
