@@ -29,6 +29,7 @@ namespace ZENLEREX.Client.Xs
             {
                 Xs_MonthPlanMatExeQc PQC = new Xs_MonthPlanMatExeQc();
                 PQC.ShowDialog();
+                PQC.Dispose();      // 模态窗体关闭后不自行释放；其条件字段释放后仍可读
 
                 // A null QueryCondition means the dialog returned no condition, so the previous
                 // condition and grid are left unchanged.
